@@ -11,7 +11,7 @@ namespace torneTec.EIF.Importer.Exporter {
         private readonly Container handle = new(), flags = new();
         private string generated = "";
 
-        public void Generate(Container handle, XmlElement element, Container flags) {
+        void IGenerator<IObjectBase>.Generate(Container handle, XmlElement element, Container flags) {
             Assert.True(handle == this.handle && flags == this.flags);
             generated += element.GetAttribute("n");
         }
