@@ -39,13 +39,12 @@ namespace torneTec.EIF.Importer.Exporter
             // throws.
             using (StreamReader reader = location.OpenStream(FileMode.Open)) {
                 XmlDocument document = new XmlDocument();
-                XmlNodeList exporterNodeList = null;
 
                 document.Load(reader);
                 // The absolute path matches only Exporter elements that are direct children of EIF
                 // under a torneTec element, at any depth; if none are found, nothing is resolved
                 // or generated.
-                exporterNodeList = document.SelectNodes("//torneTec/EIF/Exporter");
+                XmlNodeList exporterNodeList = document.SelectNodes("//torneTec/EIF/Exporter");
 
                 if (0 < exporterNodeList.Count) {
                     TorneTec.Hbc.Data.Access dataAccess = handle.Get<TorneTec.Hbc.Data.Access>();
